@@ -1,0 +1,80 @@
+using System;
+using PABCSystem;
+using System.Runtime.InteropServices;
+namespace StivaTA
+{
+    /// <summary>
+    /// One stack cell: an integer and a raw pointer to the next cell, null at the bottom.
+    /// </summary>
+    public unsafe struct Nod {
+        public int val;
+        public unsafe Nod* link;
+        public unsafe void InitFields(){;}
+        public unsafe void ResetFields(){;}
+        /// <summary>
+        /// Two nodes are equal only when both the value and the link pointer match; the nodes
+        /// pointed to are not compared.
+        /// </summary>
+        public static  unsafe bool op_Equality(Nod a, Nod b){unsafe{if (!(a.val==b.val)) return false;if (!(a.link==b.link)) return false;return true;}}
+        public static  unsafe bool op_Inequality(Nod a, Nod b){unsafe{if (!(a.val==b.val)) return true;if (!(a.link==b.link)) return true;return false;}}
+        static unsafe Nod(){;}
+    }
+
+	[PABCNamespace]
+  public class StivaTA
+  {
+    public static unsafe Nod *stiva1;
+    public static unsafe Nod *stiva2;
+    public static unsafe Nod *temp;
+    public static unsafe Nod *parc1;
+    public static unsafe Nod *parc2;
+    public static int num;
+    public static bool check;
+    public static bool bd;
+    #region Вспомогательные процедуры и функции модуля StivaTA
+    public static unsafe void @new(ref void* ptr, int size)
+    {
+      // AllocHGlobal memory is unmanaged and is never released by the collector.
+      ptr=(void*)Marshal.AllocHGlobal(size);
+
+      // A fresh managed array is all zeros, so copying it over the block leaves every allocated
+      // byte zeroed.
+      byte[] a = new byte[size];
+      Marshal.Copy(a, 0, (IntPtr)ptr, size);
+    }
+    #endregion
+    #region Объявления ввода-вывода модуля StivaTA
+    public static object[] ioSlot1= null;
+    public static object[] ioSlot2= null;
+    public static object[] ioSlot3= null;
+    public static object[] ioSlot4= null;
+    public static object[] ioSlot5= null;
+    public static object[] ioSlot6= null;
+    public static object[] ioSlot7= null;
+    public static object[] ioSlot8= null;
+    public static object[] ioSlot9= null;
+    public static object[] ioSlot10= null;
+    public static object[] ioSlot11= null;
+    public static object[] ioSlot12= null;
+    public static object[] ioSlot13= null;
+    public static object[] ioSlot14= null;
+    public static void InitModule()
+    {
+      // The flag makes start-up run once; without it a second call would add the same keys to
+      // __CONFIG__ again.
+      if (bd) return;
+      bd=true;
+      PABCSystem.PABCSystem.IsConsoleApplication=true;
+      PABCSystem.PABCSystem.__CONFIG__.Add("locale","ru");
+      PABCSystem.PABCSystem.__CONFIG__.Add("full_locale","ru-RU");
+      
+      
+      PABCSystem_implementation______.PABCSystem_implementation______.ak();
+      PABCExtensions_implementation______.PABCExtensions_implementation______.InitModule();
+      __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.an();
+    }
+    public static void FinalizeModule()
+    {}
+    #endregion
+  }
+}
