@@ -42,7 +42,42 @@ namespace StivaTA
       byte[] a = new byte[size];
       Marshal.Copy(a, 0, (IntPtr)ptr, size);
     }
+    // Reads one integer a line and pushes each onto the stack, until a 0 or the end of the input.
+    public static unsafe void citire(ref Nod* stiva)
+    {
+      string s;
+      while ((s=Console.ReadLine())!=null && (num=int.Parse(s))!=0)
+      {
+        void* p=null;
+        @new(ref p, sizeof(Nod));
+        temp=(Nod*)p;
+        temp->val=num;
+        temp->link=stiva;
+        stiva=temp;
+      }
+    }
     #endregion
+    public static unsafe void Main()
+    {
+      InitModule();
+      Console.WriteLine("Stiva 1:");
+      citire(ref stiva1);
+      Console.WriteLine("Stiva 2:");
+      citire(ref stiva2);
+      check=true;
+      parc1=stiva1;
+      parc2=stiva2;
+      while (parc1!=null && parc2!=null)
+      {
+        if (parc1->val!=parc2->val) check=false;
+        parc1=parc1->link;
+        parc2=parc2->link;
+      }
+      if (parc1!=null || parc2!=null) check=false;
+      if (check) Console.WriteLine("Stivele sunt egale");
+      else Console.WriteLine("Stivele nu sunt egale");
+      FinalizeModule();
+    }
     #region Объявления ввода-вывода модуля StivaTA
     public static object[] ioSlot1= null;
     public static object[] ioSlot2= null;
