@@ -30,7 +30,7 @@ namespace StivaTA
     public static unsafe Nod *parc2;
     public static int num;
     public static bool check;
-    public static bool bd;
+    public static bool initialized;
     #region Вспомогательные процедуры и функции модуля StivaTA
     public static unsafe void @new(ref void* ptr, int size)
     {
@@ -97,8 +97,8 @@ namespace StivaTA
     {
       // The flag makes start-up run once; without it a second call would add the same keys to
       // __CONFIG__ again.
-      if (bd) return;
-      bd=true;
+      if (initialized) return;
+      initialized=true;
       PABCSystem.PABCSystem.IsConsoleApplication=true;
       PABCSystem.PABCSystem.__CONFIG__.Add("locale","ru");
       PABCSystem.PABCSystem.__CONFIG__.Add("full_locale","ru-RU");
