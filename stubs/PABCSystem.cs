@@ -18,7 +18,7 @@ namespace PABCSystem_implementation______
   public static class PABCSystem_implementation______
   {
     // The runtime's start-up hook; the stand-in has nothing to set up.
-    public static void ak() {}
+    public static void InitModule() {}
   }
 }
 
@@ -27,6 +27,6 @@ namespace __RedirectIOMode_implementation______
   public static class __RedirectIOMode_implementation______
   {
     // The runtime's start-up hook; the stand-in has nothing to set up.
-    public static void an() {}
+    public static void InitModule() {}
   }
 }

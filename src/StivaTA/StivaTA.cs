@@ -104,9 +104,9 @@ namespace StivaTA
       PABCSystem.PABCSystem.__CONFIG__.Add("full_locale","ru-RU");
       
       
-      PABCSystem_implementation______.PABCSystem_implementation______.ak();
+      PABCSystem_implementation______.PABCSystem_implementation______.InitModule();
       PABCExtensions_implementation______.PABCExtensions_implementation______.InitModule();
-      __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.an();
+      __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.InitModule();
     }
     public static void FinalizeModule()
     {}
