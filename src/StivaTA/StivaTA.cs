@@ -39,8 +39,7 @@ namespace StivaTA
 
       // A fresh managed array is all zeros, so copying it over the block leaves every allocated
       // byte zeroed.
-      byte[] a = new byte[size];
-      Marshal.Copy(a, 0, (IntPtr)ptr, size);
+      Marshal.Copy(new byte[size], 0, (IntPtr)ptr, size);
     }
     // Reads one integer a line and pushes each onto the stack, until a 0 or the end of the input.
     public static unsafe void citire(ref Nod* stiva)
